@@ -1,0 +1,3 @@
+using SpreadJSBlazorCsv.Components;
+#nullable restore
+namespace SpreadJSBlazorCsv.Components.Pages;
