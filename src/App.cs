@@ -8,6 +8,6 @@ using global::Microsoft.AspNetCore.Components.Web;
 #nullable restore
 namespace SpreadJSBlazorCsv.Components;
 
-public class App : ComponentBase
+public partial class App : ComponentBase
 {
 }

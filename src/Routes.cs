@@ -8,6 +8,6 @@ using global::Microsoft.AspNetCore.Components.Web;
 #nullable restore
 namespace SpreadJSBlazorCsv.Components;
 
-public class Routes : ComponentBase
+public partial class Routes : ComponentBase
 {
 }

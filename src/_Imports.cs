@@ -16,6 +16,6 @@ using SpreadJSBlazorCsv.Components;
 #nullable restore
 namespace SpreadJSBlazorCsv.Components;
 
-public class _Imports
+public partial class _Imports
 {
 }

@@ -9,6 +9,6 @@ using global::Microsoft.AspNetCore.Components.Web;
 #nullable restore
 namespace SpreadJSBlazorCsv.Components.Layout;
 
-public class MainLayout : LayoutComponentBase
+public partial class MainLayout : LayoutComponentBase
 {
 }

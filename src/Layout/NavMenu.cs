@@ -10,6 +10,6 @@ using global::Microsoft.AspNetCore.Components.Web;
 #nullable restore
 namespace SpreadJSBlazorCsv.Components.Layout;
 
-public class NavMenu : ComponentBase
+public partial class NavMenu : ComponentBase
 {
 }

@@ -11,8 +11,12 @@ namespace SpreadJSBlazorCsv.Components.Pages;
 
 [Microsoft.AspNetCore.Components.RouteAttribute("/counter")]
 [Counter.__PrivateComponentRenderModeAttribute]
-public class Counter : ComponentBase
+public partial class Counter : ComponentBase
 {
+    private int currentCount = 0;
+
+    private void IncrementCount() => currentCount++;
+
     private sealed class __PrivateComponentRenderModeAttribute : RenderModeAttribute
     {
         public override IComponentRenderMode Mode => RenderMode.InteractiveServer;

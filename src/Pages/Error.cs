@@ -10,7 +10,7 @@ using global::Microsoft.AspNetCore.Components.Web;
 namespace SpreadJSBlazorCsv.Components.Pages;
 
 [Microsoft.AspNetCore.Components.RouteAttribute("/Error")]
-public class Error : ComponentBase
+public partial class Error : ComponentBase
 {
     protected override void OnInitialized()
     {

@@ -11,7 +11,7 @@ namespace SpreadJSBlazorCsv.Components.Pages;
 
 [Microsoft.AspNetCore.Components.RouteAttribute("/")]
 [Home.__PrivateComponentRenderModeAttribute]
-public class Home : ComponentBase
+public partial class Home : ComponentBase
 {
     private sealed class __PrivateComponentRenderModeAttribute : RenderModeAttribute
     {
