@@ -27,7 +27,8 @@ public partial class SpreadSheet : ComponentBase
         foreach (var file in selectedFilesNow)
         {
             var buffer = new byte[file.Size];
-            await file.OpenReadStream().ReadExactlyAsync(buffer);
+            await using var stream = file.OpenReadStream(file.Size);
+            await stream.ReadExactlyAsync(buffer);
             var base64 = Convert.ToBase64String(buffer);
 
             // Call JS to import into SpreadJS

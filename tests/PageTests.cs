@@ -28,9 +28,10 @@ public class PageTests : BunitContext
     public void UploadImportsEachFileInSelectionOrder()
     {
         var cut = Render<Home>();
-        cut.FindComponent<InputFile>().UploadFiles(
-            InputFileContent.CreateFromText("a,b", "one.csv"), InputFileContent.CreateFromText("PK", "two.xlsx"));
-        Assert.Equal([["ss", "YSxi"], ["ss", "UEs="]], import.Invocations.Select(i => i.Arguments));
+        var big = new byte[600_000];
+        cut.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("a,b", "one.csv"),
+            InputFileContent.CreateFromText("PK", "two.xlsx"), InputFileContent.CreateFromBinary(big, "big.csv"));
+        Assert.Equal([["ss", "YSxi"], ["ss", "UEs="], ["ss", Convert.ToBase64String(big)]], import.Invocations.Select(i => i.Arguments));
     }
 
     [Fact]
